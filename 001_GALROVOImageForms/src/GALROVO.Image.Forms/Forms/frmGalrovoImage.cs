@@ -34,7 +34,7 @@ namespace GALROVO.Image.Forms
         private void Form1_Load(object sender, EventArgs e)
         {
             WindowState = FormWindowState.Maximized;
-            _videoSources = new FilterInfoCollection(FilterCategory.VideoInputDevice);
+            _videoSources = new FilterInfoCollection(AForge.Video.DirectShow.FilterCategory.VideoInputDevice);
             FillCboDevices();
             _currentPathAndFileName = txtFilePath.Text;
         }
@@ -65,6 +65,7 @@ namespace GALROVO.Image.Forms
                 MessageBox.Show("Please, start video capture.", "GALROVO Image", MessageBoxButtons.OK);
                 return;
             }
+            _currentPathAndFileName = txtFilePath.Text;
 
             if (File.Exists(_currentPathAndFileName))
             {
@@ -112,6 +113,7 @@ namespace GALROVO.Image.Forms
 
             if (_rectangle != null)
             {
+                _canvas.Dispose();
                 _canvas = new Microsoft.VisualBasic.PowerPacks.ShapeContainer();
                 _rectangle = new Microsoft.VisualBasic.PowerPacks.RectangleShape();
             }

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using GALROVO.Image.Domain.Entities.REST;
 using GALROVO.Image.Domain.Entities.Image;
 using GALROVO.Image.Domain.Interfaces;
@@ -73,6 +74,10 @@ namespace GALROVO.Image.Application
             try
             {
                 var ocr = CleanText(validateParams.OCR);
+                foreach (var ignored in (validateParams.IgnoredWords ?? string.Empty).Split(';').Select(CleanText).Where(w => w.Length > 0))
+                {
+                    ocr = ocr.Replace(ignored, string.Empty);
+                }
                 var words = CleanText(validateParams.ExpectedWords);
                 var similarity = 0.0;
 
