@@ -99,7 +99,7 @@ namespace GALROVO.Image.Tests
             {
                 Assert.Equal(new Size(320, 240), frame.Size);
                 Assert.Equal(Color.White.ToArgb(), frame.GetPixel(300, 200).ToArgb());
-                Assert.True(Enumerable.Range(0, 300).Any(x => frame.GetPixel(x, 50).GetBrightness() < 0.5f));
+                Assert.Contains(Enumerable.Range(0, 300), x => frame.GetPixel(x, 50).GetBrightness() < 0.5f);
             }
         }
     }
