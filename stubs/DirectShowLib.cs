@@ -58,13 +58,12 @@ namespace DirectShowLib
 
     public class DsDevice
     {
-        public string Name { get; private set; }
         public DsMoniker Mon { get; private set; }
 
         public static DsDevice[] GetDevicesOfCat(Guid filterCategory)
         {
             var devices = new AForge.Video.DirectShow.FilterInfoCollection(filterCategory);
-            return devices.ConvertAll(d => new DsDevice { Name = d.Name, Mon = new DsMoniker(d.Name) }).ToArray();
+            return devices.ConvertAll(d => new DsDevice { Mon = new DsMoniker(d.Name) }).ToArray();
         }
     }
 

@@ -25,14 +25,14 @@ namespace Microsoft.VisualBasic.PowerPacks
                 if (_parent != null)
                 {
                     _parent.Paint -= OnParentPaint;
-                    _parent.Invalidate();
                 }
+                Invalidate();
                 _parent = value;
                 if (_parent != null)
                 {
                     _parent.Paint += OnParentPaint;
-                    _parent.Invalidate();
                 }
+                Invalidate();
             }
         }
 
