@@ -47,12 +47,7 @@ namespace GALROVO.Image.Tests
         public void CaptureAndValidateOCR_CapturesCutsReadsAndValidates()
         {
             Environment.SetEnvironmentVariable("GALROVO_WEBCAM_IMAGE", Pictures.DrawText("scene.png", "HELLO WORLD"));
-            var webCamApp = _container.GetInstance<IWebCamApplication>();
-            webCamApp.SetDevice(0, 6, 3, 5, 1);
-            webCamApp.GetCapabilitiesFromDevice();
-            webCamApp.SetCapability(0);
-            webCamApp.StartCapture();
-            System.Threading.Thread.Sleep(300);
+            var webCamApp = Pictures.StartCamera(_container, 0);
             try
             {
                 var response = _container.GetInstance<IImageApplication>().CaptureAndValidateOCR(new OCRRequest

@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
+using GALROVO.Image.Domain.Interfaces;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -23,6 +24,18 @@ namespace GALROVO.Image.Tests
                 bmp.Save(pathAndFileName, ImageFormat.Png);
             }
             return pathAndFileName;
+        }
+
+        // Chooses the stand-in camera at the given resolution, as the window does, and starts it.
+        public static IWebCamApplication StartCamera(SimpleInjector.Container container, int capability)
+        {
+            var webCamApp = container.GetInstance<IWebCamApplication>();
+            webCamApp.SetDevice(0, 6, 3, 5, 1);
+            webCamApp.GetCapabilitiesFromDevice();
+            webCamApp.SetCapability(capability);
+            webCamApp.StartCapture();
+            System.Threading.Thread.Sleep(300);
+            return webCamApp;
         }
 
         public static T Find<T>(Form form, string name) where T : Control

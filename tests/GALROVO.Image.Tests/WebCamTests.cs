@@ -85,12 +85,7 @@ namespace GALROVO.Image.Tests
         [Fact]
         public void Application_CaptureImage_WritesTheLatestFrame()
         {
-            var webCamApp = _container.GetInstance<IWebCamApplication>();
-            webCamApp.SetDevice(0, 6, 3, 5, 1);
-            webCamApp.GetCapabilitiesFromDevice();
-            webCamApp.SetCapability(1);
-            webCamApp.StartCapture();
-            System.Threading.Thread.Sleep(300);
+            var webCamApp = Pictures.StartCamera(_container, 1);
 
             webCamApp.CaptureImage("frame.png");
             webCamApp.StopCapture();
