@@ -15,8 +15,8 @@ namespace GALROVO.Image.Tests
         private readonly SimpleInjector.Container _container = BootStrapper.RegisterComponents();
 
         [Theory]
-        [InlineData("", "Similarity:60")]
-        [InlineData("hello", "Similarity:100")]
+        [InlineData("", "Similarity:100")]
+        [InlineData("world", "Similarity:20")]
         public void TakeOCRAndCompare_ShowsTheTextAndTheSimilarity_LeavingIgnoredWordsOut(string ignoredWords, string similarity)
         {
             Pictures.DrawText("c:\\GALROVO\\WebCam\\GALROVO_WEBCAM.jpg", "HELLO WORLD");
@@ -90,8 +90,9 @@ namespace GALROVO.Image.Tests
         [Theory]
         [InlineData("HELLO WORLX", null, 90, 90, true)]
         [InlineData("HELLO WORLX", null, 91, 90, false)]
-        [InlineData("LOTE 5 HELLO WORLD", null, 80, 67, false)]
-        [InlineData("LOTE 5 HELLO WORLD", ";lote 5;", 80, 100, true)]
+        [InlineData("HELLO WORLD 2", null, 100, 100, true)]
+        [InlineData("NUMBER SEVEN HELLO WORLD", null, 90, 100, true)]
+        [InlineData("HELLO LOTE 5 WORLD", ";lote 5;", 80, 100, true)]
         public void ValidateOCR_ComparesTheCleanedTextsAgainstTheExpectedSimilarity(string ocr, string ignoredWords, int expectedSimilarity, double similarity, bool passed)
         {
             var response = new ValidateOCRApplication().ValidateOCR(new ValidateOCRParams

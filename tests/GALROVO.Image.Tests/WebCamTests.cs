@@ -55,6 +55,11 @@ namespace GALROVO.Image.Tests
         {
             var picture = StartCapture();
             Assert.Equal(new Size(640, 480), picture.Image.Size);
+            var first = picture.Image;
+            System.Threading.Thread.Sleep(300);
+            Assert.Same(first, picture.Image);
+            Pictures.WaitFor(() => picture.Image != first);
+            Assert.Throws<ArgumentException>(() => first.Width);
 
             Pictures.Find<Button>(_form, "btnStopCapture").PerformClick();
             System.Threading.Thread.Sleep(200);

@@ -49,6 +49,7 @@ namespace GALROVO.Image.Forms
             __webCamApp.SetDevice(cboDevices.SelectedIndex, int.Parse(txtFocus.Text), int.Parse(txtZoom.Text), int.Parse(txtIris.Text), int.Parse(txtTilt.Text));
             _videoSource = new VideoCaptureDevice(_videoSources[cboDevices.SelectedIndex].MonikerString);
             var capabilities = __webCamApp.GetCapabilitiesFromDevice();
+            cboResolutions.Items.Clear();
 
             foreach (var deviceCap in capabilities)
             {
@@ -242,7 +243,18 @@ namespace GALROVO.Image.Forms
 
                 _videoSource.NewFrame += (s, g) =>
                 {
-                    picture.Image = (Bitmap)g.Frame.Clone();
+                    var frame = (Bitmap)g.Frame.Clone();
+                    picture.BeginInvoke(new Action(() =>
+                    {
+                        if (!_isPlaying)
+                        {
+                            frame.Dispose();
+                            return;
+                        }
+                        var previous = picture.Image;
+                        picture.Image = frame;
+                        previous?.Dispose();
+                    }));
                 };
                 picture.Width = width;
                 picture.Height = height;
@@ -370,6 +382,12 @@ namespace GALROVO.Image.Forms
                     _rectangle.Height = topDown - e.Y;
                 }
             }
+        }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            StopCapture();
+            base.OnFormClosed(e);
         }
 
         private void StopCapture()

@@ -81,15 +81,15 @@ namespace GALROVO.Image.Application
                 var words = CleanText(validateParams.ExpectedWords);
                 var similarity = 0.0;
 
-                for (int i = 0; i < words.Length; i++)
+                for (int i = 0; i < ocr.Length; i++)
                 {
-                    if ((i + words.Length) < ocr.Length)
+                    if ((i + words.Length) <= ocr.Length)
                     {
                         var part = ocr.Substring(i, words.Length);
 
                         similarity = CalculateSimilarity(part, words) * 100;
 
-                        if (similarity > validateParams.Similarity)
+                        if (similarity >= validateParams.Similarity)
                         {
                             break;
                         }

@@ -19,6 +19,7 @@ namespace GALROVO.Image.Application
         private IEnumerable<VideoCapabilities> _capabilities;
         private VideoCapabilities _capability;
         private static Bitmap _image;
+        private static readonly object _imageLock = new object();
 
         //*** constructor ******************************************************************
 
@@ -94,7 +95,11 @@ namespace GALROVO.Image.Application
                 _image = new Bitmap(_capability.FrameSize.Width, _capability.FrameSize.Height);
                 _videoSource.NewFrame += (s, e) =>
                 {
-                    _image = (Bitmap)e.Frame.Clone();
+                    lock (_imageLock)
+                    {
+                        _image?.Dispose();
+                        _image = (Bitmap)e.Frame.Clone();
+                    }
                 };
                 _videoSource.Start();
             }
@@ -108,10 +113,13 @@ namespace GALROVO.Image.Application
         {
             try
             {
-                if (_image != null)
+                lock (_imageLock)
                 {
-                    _image.Dispose();
-                    _image = null;
+                    if (_image != null)
+                    {
+                        _image.Dispose();
+                        _image = null;
+                    }
                 }
 
                 if (_videoSource is object && _videoSource.IsRunning)
@@ -136,7 +144,10 @@ namespace GALROVO.Image.Application
                     File.Delete(pathAndFileName);
                 }
 
-                _image.Save(pathAndFileName);
+                lock (_imageLock)
+                {
+                    _image.Save(pathAndFileName);
+                }
             }
             catch (Exception)
             {
