@@ -39,7 +39,7 @@ namespace GALROVO.Image.Forms
             this.picture = new System.Windows.Forms.PictureBox();
             this.imageGroupBox = new System.Windows.Forms.GroupBox();
             this.txtSimilarity = new System.Windows.Forms.TextBox();
-            this.label1 = new System.Windows.Forms.Label();
+            this.lblSimilarity = new System.Windows.Forms.Label();
             this.txtOCR = new System.Windows.Forms.TextBox();
             this.txtThreshold = new System.Windows.Forms.TextBox();
             this.lblThreshold = new System.Windows.Forms.Label();
@@ -260,7 +260,7 @@ namespace GALROVO.Image.Forms
             // imageGroupBox
             // 
             this.imageGroupBox.Controls.Add(this.txtSimilarity);
-            this.imageGroupBox.Controls.Add(this.label1);
+            this.imageGroupBox.Controls.Add(this.lblSimilarity);
             this.imageGroupBox.Controls.Add(this.txtOCR);
             this.imageGroupBox.Controls.Add(this.txtThreshold);
             this.imageGroupBox.Controls.Add(this.lblThreshold);
@@ -295,14 +295,14 @@ namespace GALROVO.Image.Forms
             this.txtSimilarity.Text = "80";
             this.txtSimilarity.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
-            // label1
+            // lblSimilarity
             // 
-            this.label1.AutoSize = true;
-            this.label1.Location = new System.Drawing.Point(591, 63);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(98, 13);
-            this.label1.TabIndex = 21;
-            this.label1.Text = "Expected Similarity:";
+            this.lblSimilarity.AutoSize = true;
+            this.lblSimilarity.Location = new System.Drawing.Point(591, 63);
+            this.lblSimilarity.Name = "lblSimilarity";
+            this.lblSimilarity.Size = new System.Drawing.Size(98, 13);
+            this.lblSimilarity.TabIndex = 21;
+            this.lblSimilarity.Text = "Expected Similarity:";
             // 
             // txtOCR
             // 
@@ -483,7 +483,7 @@ namespace GALROVO.Image.Forms
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Name = "frmGalrovoImage";
             this.Text = "GALROVO Image";
-            this.Load += new System.EventHandler(this.Form1_Load);
+            this.Load += new System.EventHandler(this.frmGalrovoImage_Load);
             this.webcamGroupBox.ResumeLayout(false);
             this.webcamGroupBox.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.picture)).EndInit();
@@ -527,7 +527,7 @@ namespace GALROVO.Image.Forms
         private System.Windows.Forms.Label lblThreshold;
         private System.Windows.Forms.TextBox txtOCR;
         private System.Windows.Forms.TextBox txtSimilarity;
-        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label lblSimilarity;
         private System.Windows.Forms.Label lblIris;
         private System.Windows.Forms.Label lblZoom;
         private System.Windows.Forms.Label lblFocus;

@@ -31,7 +31,7 @@ namespace GALROVO.Image.Forms
             __validateApp = validateApp;
         }
 
-        private void Form1_Load(object sender, EventArgs e)
+        private void frmGalrovoImage_Load(object sender, EventArgs e)
         {
             WindowState = FormWindowState.Maximized;
             _videoSources = new FilterInfoCollection(AForge.Video.DirectShow.FilterCategory.VideoInputDevice);
