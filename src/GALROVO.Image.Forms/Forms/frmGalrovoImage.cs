@@ -193,7 +193,7 @@ namespace GALROVO.Image.Forms
                 MessageBox.Show("Please, inform a threshold", "GALROVO Image", MessageBoxButtons.OK);
                 return;
             }
-            var threshold = float.Parse((int.Parse(txtThreshold.Text) / 100f).ToString());
+            var threshold = int.Parse(txtThreshold.Text) / 100f;
 
             var ocrParams = new OCRParams()
             {
@@ -316,8 +316,7 @@ namespace GALROVO.Image.Forms
         {
             DsDevice[] capDevices = DsDevice.GetDevicesOfCat(DirectShowLib.FilterCategory.VideoInputDevice);
             var guid = typeof(IBaseFilter).GUID;
-            var obj = default(object);
-            capDevices[index].Mon.BindToObject(null, null, ref guid, out obj);
+            capDevices[index].Mon.BindToObject(null, null, ref guid, out object obj);
             return (IBaseFilter)obj;
         }
 

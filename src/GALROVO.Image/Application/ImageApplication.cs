@@ -35,13 +35,11 @@ namespace GALROVO.Image.Application
 
             try
             {
-                string ocr = string.Empty;
-                string bwImage = string.Empty;
                 int jobNo = 0;
 
                 for (int i = 85; i >= 75; i--)
                 {
-                    var threshold = float.Parse((i * .01f).ToString());
+                    var threshold = i / 100f;
                     OCRParams ocrParams = new OCRParams
                     {
                         PathAndFileName = pathAndFileName,
@@ -63,9 +61,7 @@ namespace GALROVO.Image.Application
         {
             try
             {
-                string bwImage = string.Empty;
-
-                bwImage = BlackAndWhite(request.PathAndFileName, request.Threshold);
+                string bwImage = BlackAndWhite(request.PathAndFileName, request.Threshold);
 
                 return __ocrApp.CaptureOCR(bwImage, request.JobNo);
             }

@@ -17,7 +17,7 @@ namespace GALROVO.Image.Application
                 if (source == target) return 1.0;
 
                 int stepsToSame = ComputeLevenshteinDistance(source, target);
-                return Math.Round((1.0 - ((double)stepsToSame / (double)Math.Max(source.Length, target.Length))), 2);
+                return Math.Round((1.0 - ((double)stepsToSame / Math.Max(source.Length, target.Length))), 2);
             }
             catch (Exception)
             {

@@ -122,7 +122,7 @@ namespace GALROVO.Image.Application
                     }
                 }
 
-                if (_videoSource is object && _videoSource.IsRunning)
+                if (_videoSource != null && _videoSource.IsRunning)
                 {
 
                     _videoSource.SignalToStop();
