@@ -15,7 +15,7 @@ namespace GALROVO.Image.Application
         private readonly IWebCamApplication __webCamApp;
         private readonly IValidateOCRApplication __validateApp;
 
-        //*** contructor *************************************************************
+        //*** constructor ************************************************************
 
         public ImageApplication(
             IOCRApplication ocrApp,
@@ -87,7 +87,7 @@ namespace GALROVO.Image.Application
 
                 using (Bitmap bmp = new Bitmap(cutParams.Width, cutParams.Height))
                 using (Bitmap img = new Bitmap(cutParams.PathAndFileName))
-                using (Graphics grap = Graphics.FromImage(bmp))
+                using (Graphics graphics = Graphics.FromImage(bmp))
                 {
                     Rectangle section = new Rectangle
                     {
@@ -96,7 +96,7 @@ namespace GALROVO.Image.Application
                         Width = cutParams.Width,
                         Height = cutParams.Height
                     };
-                    grap.DrawImage(img, 0, 0, section, GraphicsUnit.Pixel);
+                    graphics.DrawImage(img, 0, 0, section, GraphicsUnit.Pixel);
                     bmp.Save(croppedImage);
                 }
 
@@ -152,7 +152,7 @@ namespace GALROVO.Image.Application
                 }
 
                 using (Bitmap bmp = LoadBitmapUnlocked(pathAndFileName))
-                using (Graphics grap = Graphics.FromImage(bmp))
+                using (Graphics graphics = Graphics.FromImage(bmp))
                 {
                     var colorMatrix = new float[][]
                     {
@@ -165,8 +165,8 @@ namespace GALROVO.Image.Application
                     ImageAttributes attributes = new ImageAttributes();
                     attributes.SetColorMatrix(new ColorMatrix(colorMatrix));
                     attributes.SetThreshold(threshold, ColorAdjustType.Bitmap);
-                    Rectangle destinyRect = new Rectangle(0, 0, bmp.Width, bmp.Height);
-                    grap.DrawImage(bmp, destinyRect, 0, 0, bmp.Width, bmp.Height, GraphicsUnit.Pixel, attributes);
+                    Rectangle destinationRect = new Rectangle(0, 0, bmp.Width, bmp.Height);
+                    graphics.DrawImage(bmp, destinationRect, 0, 0, bmp.Width, bmp.Height, GraphicsUnit.Pixel, attributes);
                     bmp.Save(blackAndWhite);
                 }
 

@@ -33,25 +33,25 @@ namespace GALROVO.Image.Application
                 if ((source == null) || (target == null)) return 0;
                 if (source == target) return 0;
 
-                int sourceWordCount = source.Length;
-                int targetWordCount = target.Length;
+                int sourceLength = source.Length;
+                int targetLength = target.Length;
 
                 // Step 1
-                if (sourceWordCount == 0)
-                    return targetWordCount;
+                if (sourceLength == 0)
+                    return targetLength;
 
-                if (targetWordCount == 0)
-                    return sourceWordCount;
+                if (targetLength == 0)
+                    return sourceLength;
 
-                int[,] distance = new int[sourceWordCount + 1, targetWordCount + 1];
+                int[,] distance = new int[sourceLength + 1, targetLength + 1];
 
                 // Step 2
-                for (int i = 0; i <= sourceWordCount; distance[i, 0] = i++) ;
-                for (int j = 0; j <= targetWordCount; distance[0, j] = j++) ;
+                for (int i = 0; i <= sourceLength; distance[i, 0] = i++) ;
+                for (int j = 0; j <= targetLength; distance[0, j] = j++) ;
 
-                for (int i = 1; i <= sourceWordCount; i++)
+                for (int i = 1; i <= sourceLength; i++)
                 {
-                    for (int j = 1; j <= targetWordCount; j++)
+                    for (int j = 1; j <= targetLength; j++)
                     {
                         // Step 3
                         int cost = (target[j - 1] == source[i - 1]) ? 0 : 1;
@@ -61,7 +61,7 @@ namespace GALROVO.Image.Application
                     }
                 }
 
-                return distance[sourceWordCount, targetWordCount];
+                return distance[sourceLength, targetLength];
             }
             catch (Exception)
             {
